@@ -174,6 +174,58 @@ namespace LicenseUpgrader5.Tests
 		}
 
 		[Fact]
+		public void StartSendsTheFormAndReportsTheRefusal()
+		{
+			string query = null;
+			var listener = new HttpListener();
+			listener.Prefixes.Add("http://127.0.0.1:18080/");
+			listener.Start();
+			listener.BeginGetContext(ar =>
+			{
+				HttpListenerContext context = listener.EndGetContext(ar);
+				query = context.Request.Url.Query;
+				byte[] reply = Encoding.ASCII.GetBytes("Error 401: upgrade code unknown");
+				context.Response.OutputStream.Write(reply, 0, reply.Length);
+				context.Response.Close();
+			}, null);
+
+			var form = new MyForm();
+			string clipboard = null;
+			var dialogs = Run(form, () =>
+			{
+				FillContactAndCode(form, "ABCDE-D4T5XYZ-12345678-000000");
+				Get<Button>(form, "buttonStart").Enabled = true;
+				Get<Button>(form, "buttonStart").PerformClick();
+				clipboard = Clipboard.GetText();
+			});
+			listener.Close();
+
+			string reg4 = (Upgrade.ComputeRegisterID(false, "D4P", "0", "DAVID3PROFSALT", (sbyte)'/', true));
+			string reg5 = (Upgrade.ComputeRegisterID(false, "D5P", "0", "DAVID3PROFSALT", (sbyte)'/', false));
+			foreach (string part in new[] { "reg_id4=" + reg4, "reg_id5=" + reg5, "upgrade_code=ABCDE-D4T5XYZ-12345678-000000", "usb=0",
+				"customer_first_name=Ada", "customer_last_name=Lovelace", "customer_address=1+Main+St", "customer_country=UK", "customer_email=ada%40example.org" })
+				Assert.Contains(part, query);
+			Assert.Contains("Server response: Error 401: upgrade code unknown", Get<TextBox>(form, "textBoxLog").Text);
+			Assert.StartsWith("Upgrade has failed.", clipboard);
+			Assert.Contains("reg_id4=" + reg4, clipboard);
+			Assert.Equal(new[] { "Upgrade failed" }, dialogs);
+		}
+
+		[Fact]
+		public void StartWithoutServerAsksToTryAgain()
+		{
+			var form = new MyForm();
+			var dialogs = Run(form, () =>
+			{
+				FillContactAndCode(form, "ABCDE-D4T5XYZ-12345678-000000");
+				Get<Button>(form, "buttonStart").Enabled = true;
+				Get<Button>(form, "buttonStart").PerformClick();
+				Assert.EndsWith("Please try again in a few minutes." + Environment.NewLine, Get<TextBox>(form, "textBoxLog").Text);
+			});
+			Assert.Empty(dialogs);
+		}
+
+		[Fact]
 		public void QuitClosesTheWindow()
 		{
 			var form = new MyForm();
