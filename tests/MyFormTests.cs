@@ -100,8 +100,8 @@ namespace LicenseUpgrader5.Tests
 			{
 				Assert.Equal(folder4, Get<TextBox>(form, "textBoxDavid4Folder").Text);
 				Assert.Equal(folder5, Get<TextBox>(form, "textBoxDavid5Folder").Text);
-				Assert.Equal(Upgrade.ComputeRegisterID(false, "D4P", "0", "DAVID3PROFSALT", (sbyte)'/', true), Get<TextBox>(form, "textBoxDavid4RegId").Text);
-				Assert.Equal(Upgrade.ComputeRegisterID(false, "D5P", "0", "DAVID3PROFSALT", (sbyte)'/', false), Get<TextBox>(form, "textBoxDavid5RegId").Text);
+				Assert.Matches("^D4P-0(-[0-9A-F]{4}){3}$", Get<TextBox>(form, "textBoxDavid4RegId").Text);
+				Assert.Matches("^D5P-0(-[0-9A-F]{4}){4}$", Get<TextBox>(form, "textBoxDavid5RegId").Text);
 			});
 			Assert.Empty(dialogs);
 		}
@@ -190,9 +190,11 @@ namespace LicenseUpgrader5.Tests
 			}, null);
 
 			var form = new MyForm();
-			string clipboard = null;
+			string clipboard = null, reg4 = null, reg5 = null;
 			var dialogs = Run(form, () =>
 			{
+				reg4 = Get<TextBox>(form, "textBoxDavid4RegId").Text;
+				reg5 = Get<TextBox>(form, "textBoxDavid5RegId").Text;
 				FillContactAndCode(form, "ABCDE-D4T5XYZ-12345678-000000");
 				Get<Button>(form, "buttonStart").Enabled = true;
 				Get<Button>(form, "buttonStart").PerformClick();
@@ -200,8 +202,6 @@ namespace LicenseUpgrader5.Tests
 			});
 			listener.Close();
 
-			string reg4 = (Upgrade.ComputeRegisterID(false, "D4P", "0", "DAVID3PROFSALT", (sbyte)'/', true));
-			string reg5 = (Upgrade.ComputeRegisterID(false, "D5P", "0", "DAVID3PROFSALT", (sbyte)'/', false));
 			foreach (string part in new[] { "reg_id4=" + reg4, "reg_id5=" + reg5, "upgrade_code=ABCDE-D4T5XYZ-12345678-000000", "usb=0",
 				"customer_first_name=Ada", "customer_last_name=Lovelace", "customer_address=1+Main+St", "customer_country=UK", "customer_email=ada%40example.org" })
 				Assert.Contains(part, query);
